@@ -10,7 +10,7 @@ PORT=$PORT ./serve.sh > "$LOG" 2>&1 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null; wait; rm -f "$LOG"' EXIT
 SITE=http://127.0.0.1:$PORT
-for i in $(seq 120); do
+for i in $(seq 300); do
     [ "$(curl -s -o /dev/null -w '%{http_code}' $SITE/PlainGridPage.aspx)" = 200 ] && break
     kill -0 $SERVER 2>/dev/null || break
     sleep 1
