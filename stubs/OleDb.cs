@@ -40,9 +40,9 @@ namespace System.Data.OleDb {
                 throw new InvalidOperationException(error.Trim());
             DataTable table = new DataTable("Table");
             foreach (string line in output.Split('\n')) {
-                string[] fields = line.TrimEnd('\r').Split('\t');
                 if (line.Trim().Length == 0)
                     continue;
+                string[] fields = line.TrimEnd('\r').Split('\t');
                 if (table.Columns.Count == 0)
                     foreach (string name in fields)
                         table.Columns.Add(name);

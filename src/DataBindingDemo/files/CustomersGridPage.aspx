@@ -7,7 +7,6 @@
 	<body>
 		<form id="Form1" method="post" runat="server">
 			<asp:DataGrid id="DataGrid1" runat="server">
-				<HeaderStyle Font-Bold="True" BackColor="Tan"></HeaderStyle>
 				<ItemStyle BackColor="LightGoldenrodYellow"></ItemStyle>
 				<AlternatingItemStyle BackColor="PaleGoldenrod"></AlternatingItemStyle>
 			</asp:DataGrid>
