@@ -1,5 +1,4 @@
 namespace DataBindingDemo {
-    using Microsoft.VisualBasic;
     public class BrowserStyledGridPage : System.Web.UI.Page {
         #region Web Form Designer generated code
         [System.Diagnostics.DebuggerStepThrough()]
@@ -55,9 +54,9 @@ namespace DataBindingDemo {
 
         private void Page_Load(object sender, System.EventArgs e) {
             // 指定使用的 style 表
-            if ((Strings.StrComp(this.Request.Browser.Browser, "IE", CompareMethod.Binary) == 0))
+            if ((this.Request.Browser.Browser == "IE"))
                 this.dg3Style.Attributes["href"] = "dg3IE.css";
-            else if ((Strings.StrComp(this.Request.Browser.Browser, "Netscape", CompareMethod.Binary) == 0))
+            else if ((this.Request.Browser.Browser == "Netscape"))
                 this.dg3Style.Attributes["href"] = "dg3Firefox.css";
             if ((this.IsPostBack == false))
                 this.BindDataGrid();
@@ -92,7 +91,7 @@ namespace DataBindingDemo {
         #region DataGrid Event Handlers
         private void DataGrid1_ItemCreated(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e) {
             if ((e.Item.ItemType == System.Web.UI.WebControls.ListItemType.Item | e.Item.ItemType == System.Web.UI.WebControls.ListItemType.AlternatingItem))
-                if ((Strings.StrComp(this.Request.Browser.Browser, "IE", CompareMethod.Binary) == 0)) {
+                if ((this.Request.Browser.Browser == "IE")) {
                     e.Item.Attributes.Add("onmouseover", "this.className='over';");
                     e.Item.Attributes.Add("onmouseout", "this.className='';");
                 }

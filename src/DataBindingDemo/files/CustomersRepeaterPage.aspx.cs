@@ -1,5 +1,4 @@
 namespace DataBindingDemo {
-    using Microsoft.VisualBasic;
     public class CustomersRepeaterPage : System.Web.UI.Page {
         #region Web Form Designer generated code
         [System.Diagnostics.DebuggerStepThrough()]
