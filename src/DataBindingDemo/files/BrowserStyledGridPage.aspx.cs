@@ -33,12 +33,7 @@ namespace DataBindingDemo {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 
             set {
-                if ((this._dg3Style != null)) {
-                }
-
                 this._dg3Style = value;
-                if ((this._dg3Style != null)) {
-                }
             }
         }
 

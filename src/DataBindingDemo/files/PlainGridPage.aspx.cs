@@ -14,12 +14,7 @@ namespace DataBindingDemo {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 
             set {
-                if ((this._DataGrid1 != null)) {
-                }
-
                 this._DataGrid1 = value;
-                if ((this._DataGrid1 != null)) {
-                }
             }
         }
 
